@@ -1,9 +1,5 @@
 using UnityEngine;
 
-public enum 移动状态枚举
-{
-    退让,等待,周旋, 靠近, 逃跑, 拥挤
-}
 /// <summary>
 /// Enemy driven by distance to the origin and to its target. Distance picks the movement state,
 /// defence picks fleeing or death, and position at respawn picks gear.
