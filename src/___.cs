@@ -81,14 +81,12 @@ public class 数据类
             文件流?.Close();
         }
     }
-    /// <summary>
-    /// Throws NullReferenceException if no read was ever opened.
-    /// </summary>
+    // 第一次启动还没有存档时,读取从未打开,没有可关的就跳过
     public static void 读取结束方法()
     {
         // 关闭文件写入机器
-        字节读取.Close();
+        字节读取?.Close();
         // 关闭字节流
-        文件流.Close();
+        文件流?.Close();
     }
 }

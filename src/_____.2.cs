@@ -6,6 +6,7 @@ public class 拖尾控制器 : 二维父控制器
     void Start()
     {
         伤害点 = transform.parent.GetComponent<伤害点控制器>();
+        材质初始化函数();
     }
     // 定期刷新方法
     void Update()
