@@ -103,6 +103,11 @@ public class 情报控制器
     /// </summary>
     public static void 全部读取方法()
     {
+        // 第一次启动时还没有打开过存档,没有可读的
+        if (数据类.字节读取 == null)
+        {
+            return;
+        }
         try
         {
             int 数量 = 数据类.字节读取.ReadInt32();

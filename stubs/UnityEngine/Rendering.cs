@@ -53,22 +53,15 @@ namespace UnityEngine
     {
         public enum Axis
         {
-            Horizontal,
-            Vertical
+            Horizontal
         }
 
+        /// <summary>Width and height; only the width is ever set.</summary>
         public Vector2 sizeDelta;
 
         public void SetSizeWithCurrentAnchors(Axis axis, float size)
         {
-            if (axis == Axis.Horizontal)
-            {
-                sizeDelta.x = size;
-            }
-            else
-            {
-                sizeDelta.y = size;
-            }
+            sizeDelta.x = size;
         }
     }
 }

@@ -63,11 +63,6 @@ namespace UnityEngine
         public static Vector2 operator /(Vector2 a, float d) => new Vector2(a.x / d, a.y / d);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-
-        public override string ToString()
-        {
-            return $"({x:F2}, {y:F2})";
-        }
     }
 
     public struct Vector3
@@ -164,7 +159,7 @@ namespace UnityEngine
         /// <summary>An int from min up to max, max excluded.</summary>
         public static int Range(int min, int max)
         {
-            return max <= min ? min : source.Next(min, max);
+            return source.Next(min, max);
         }
     }
 }
