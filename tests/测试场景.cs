@@ -58,7 +58,18 @@ public static class 测试场景
 
     public static 按钮控制器 按钮对象(string 界面, string 按钮)
     {
-        return 根对象(界面).transform.Find(按钮).GetComponent<按钮控制器>();
+        return 界面对象(界面, 按钮).GetComponent<按钮控制器>();
+    }
+
+    // 按路径"父/子"找到界面上的对象
+    public static GameObject 界面对象(string 界面, string 路径)
+    {
+        Transform 对象 = 根对象(界面).transform;
+        foreach (string 名字 in 路径.Split('/'))
+        {
+            对象 = 对象.Find(名字);
+        }
+        return 对象.gameObject;
     }
 
     /// <summary>运行并收下这期间打印的内容</summary>

@@ -4,25 +4,14 @@ using Xunit;
 
 public class 界面测试
 {
-    // 按路径"父/子"找到界面上的对象
-    private static GameObject 对象(string 界面, string 路径)
-    {
-        Transform 对象 = 测试场景.根对象(界面).transform;
-        foreach (string 名字 in 路径.Split('/'))
-        {
-            对象 = 对象.Find(名字);
-        }
-        return 对象.gameObject;
-    }
-
     private static bool 显示状态(string 界面, string 路径)
     {
-        return 对象(界面, 路径).activeInHierarchy;
+        return 测试场景.界面对象(界面, 路径).activeInHierarchy;
     }
 
     private static string 文字(string 界面, string 路径)
     {
-        return 对象(界面, 路径).GetComponent<Text>().text;
+        return 测试场景.界面对象(界面, 路径).GetComponent<Text>().text;
     }
 
     [Fact]
