@@ -63,6 +63,7 @@ public class 敌人测试
         打倒方法(敌人);
         场景.运行方法(1);
         Assert.Equal(角色状态枚举.死亡, 敌人.状态);
+        Assert.True(敌人控制器.击倒敌人情报.出现状态);
     }
 
     [Fact]
