@@ -74,7 +74,7 @@ namespace UnityEngine
         {
             get
             {
-                dataPath ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Assembly-CSharp");
+                dataPath ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Assembly-CSharp");
                 Directory.CreateDirectory(dataPath);
                 return dataPath;
             }
