@@ -110,13 +110,14 @@ public class 情报控制器
         }
         try
         {
+            List<情报控制器> 词条数组 = 全部词条;
             int 数量 = 数据类.字节读取.ReadInt32();
             for (int i = 0; i < 数量; i++)
             {
                 string 名字 = 数据类.字节读取.ReadString();
                 bool 出现状态 = 数据类.字节读取.ReadBoolean();
                 bool 阅读状态 = 数据类.字节读取.ReadBoolean();
-                foreach (情报控制器 情报 in 全部词条.FindAll(词条 => 词条.名字 == 名字))
+                foreach (情报控制器 情报 in 词条数组.FindAll(词条 => 词条.名字 == 名字))
                 {
                     情报.出现状态 = 出现状态;
                     情报.阅读状态 = 阅读状态;
