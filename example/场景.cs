@@ -69,10 +69,11 @@ public static class 场景
         {
             按钮函数(主界面, 装备按钮[i], 400 + i * 200, 950);
         }
-        按钮组函数(主界面, 400, "命中", "冲击", "穿透", "闪避", "格挡", "防护");
+        string[] 属性数组 = { "命中", "冲击", "穿透", "闪避", "格挡", "防护" };
+        按钮组函数(主界面, 400, 属性数组);
         子对象函数(主界面.transform.Find("菜单").gameObject, "红点").AddComponent<Image>();
         子对象函数(主界面.transform.Find("情报").gameObject, "红点").AddComponent<Image>();
-        foreach (string 属性 in new[] { "命中", "冲击", "穿透", "闪避", "格挡", "防护" })
+        foreach (string 属性 in 属性数组)
         {
             子对象函数(主界面, 属性 + "条").AddComponent<Image>();
             子对象函数(主界面, "后备" + 属性 + "条").AddComponent<Image>();
