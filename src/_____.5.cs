@@ -204,6 +204,10 @@ public class 敌人控制器 : 角色父控制器
         {
             移动状态 = 移动状态枚举.拥挤;
         }
+        else if (移动状态 == 移动状态枚举.拥挤)
+        {
+            移动状态 = 移动状态枚举.等待;
+        }
     }
 
     public void 重生方法()
@@ -332,7 +336,8 @@ public class 敌人控制器 : 角色父控制器
                 }
             case 移动状态枚举.拥挤:
                 {
-                    // 拥挤对象 is set whenever this state is entered, by 拥挤判断函数.
+                    // 拥挤对象 is set whenever this state is entered, and the state is left once
+                    // 拥挤判断函数 finds no neighbour.
                     角度 = 转向目标所需角度函数(拥挤对象.位置);
                     角度 += 180;
                     尝试角度 = 0;
