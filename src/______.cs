@@ -288,18 +288,17 @@ public class 主界面控制器 : 二维父控制器
 		移动触摸点提取函数();
 		屏幕方向刷新函数();
 		情报控制器.情报词条阅读判断方法();
-		// The 500 pixel thresholds are fixed screen coordinates, separate from the half and third
-		// splits used when picking touches.
-		if (移动触摸点.x < 500f)
+		// Any picked move touch counts (1000 marks none); the attack threshold is a fixed 500
+		// pixels, separate from the third split used when picking touches.
+		if (移动触摸点.x < 1000f)
 		{
 			移动触摸响应函数();
 		}
 		else
 		{
 			移动触摸点击状态 = false;
+			移动变化位置 = Vector2.zero;
 		}
-		// The move offset is kept after release, since only the attack branch resets its offset to
-		// zero.
 		移动控制点 = 二维父控制器.坐标转动方法(移动变化位置, 屏幕方向);
 		攻击触摸点提取函数();
 		if (攻击触摸点.x > 500f)
@@ -560,7 +559,7 @@ public class 主界面控制器 : 二维父控制器
 	private void 移动触摸点提取函数()
 	{
 		// The move touch is the leftmost touch in the left half of the screen; 1000,1000 marks
-		// "none", which Update treats as no move input because its x is not below 500.
+		// "none", which Update treats as no move input because its x is not below 1000.
 		移动触摸点 = new Vector2(1000f, 1000f);
 		float num = 1000f;
 		for (int i = 0; i < 触摸点数量; i++)
