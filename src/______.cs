@@ -1149,13 +1149,14 @@ public class 主界面控制器 : 二维父控制器
 		重甲俘虏 = 0L;
 		大盾俘虏 = 0L;
 		// The sum covers upgrade points of all five gear sets after this call's captive counts are
-		// added; above 10 shows one info page, and any positive total up to 10 shows three others.
+		// added; above 10 shows one info page, above 5 another, and any positive total up to 5
+		// shows three others.
 		float num = 轻装.升级.整备力 + 大盾.升级.整备力 + 长武.升级.整备力 + 重武.升级.整备力 + 重甲.升级.整备力;
 		if (num > 10f)
 		{
 			放射性情报.出现状态 = true;
 		}
-		else if (num > 10f)
+		else if (num > 5f)
 		{
 			装备属性情报.出现状态 = true;
 		}

@@ -160,9 +160,9 @@ public class 装备升级控制器
         long 当前时间 = System.DateTime.Now.ToFileTime() / 1000000;
         long 间隔时间 = 当前时间 - this.刷新时间;
         this.刷新时间 = 当前时间;
-        // The first division is on integers. For example, 600 units (60 s) over 3 stats, divided
-        // by 100 and times 整备力 5, adds 10 to each enabled base.
-        float 强化增幅 = 间隔时间 / 升级者数量 / 消耗值 * this.整备力;
+        // Divided as floats, so short intervals still add up. For example, 600 units (60 s) over 3
+        // stats, divided by 100 and times 整备力 5, adds 10 to each enabled base.
+        float 强化增幅 = (float)间隔时间 / 升级者数量 / 消耗值 * this.整备力;
         if (所属命中强化状态)
         {
             命中强化基数 += 强化增幅;
