@@ -897,25 +897,25 @@ public class 主界面控制器 : 二维父控制器
 		switch (text)
 		{
 		case "轻装":
-			// Loaded gear points at the shared object itself, while picking gear from the menu
-			// stores a copy.
-			当前装备 = 轻装;
+			// Loaded gear points at the shared object itself, which is also the menu selection,
+			// while picking gear from the menu stores a copy.
+			当前装备 = 选择装备 = 轻装;
 			轻装按钮.高亮方法();
 			break;
 		case "重甲":
-			当前装备 = 重甲;
+			当前装备 = 选择装备 = 重甲;
 			重甲按钮.高亮方法();
 			break;
 		case "长武":
-			当前装备 = 长武;
+			当前装备 = 选择装备 = 长武;
 			长武按钮.高亮方法();
 			break;
 		case "重武":
-			当前装备 = 重武;
+			当前装备 = 选择装备 = 重武;
 			重武按钮.高亮方法();
 			break;
 		case "大盾":
-			当前装备 = 大盾;
+			当前装备 = 选择装备 = 大盾;
 			大盾按钮.高亮方法();
 			break;
 		}
