@@ -231,6 +231,8 @@ public class 角色父控制器 : 二维父控制器 {
     }
 
     void 刺杀位置刷新函数() {
+        // 机器人对准目标刺出,玩家总是从 0 度刺出
+        出招角度 = 玩家状态 ? 0 : 攻击目标角度;
         switch (攻击状态) {
             case 攻击状态枚举.蓄力:
                 // The charge point uses a fixed distance of 0.6, so weapon reach only affects the

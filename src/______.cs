@@ -963,8 +963,7 @@ public class 主界面控制器 : 二维父控制器
 	}
 
 	/// <summary>
-	/// Returns the last collected touch with its halved x, not the closest one; with no touches it
-	/// returns slot 0 from an earlier frame.
+	/// Returns the closest of the mouse and the touches, with its x halved as in the distance.
 	/// </summary>
 	public static Vector2 按钮最近触摸点方法(Vector2 位置)
 	{
@@ -972,15 +971,16 @@ public class 主界面控制器 : 二维父控制器
 		Vector2 mousePosition = Input.mousePosition;
 		mousePosition.x /= 2f;
 		float num = Vector2.Distance(mousePosition, 位置);
-		Vector2 result = 触摸点数组[0];
+		Vector2 result = mousePosition;
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			result = 触摸点数组[i];
-			result.x /= 2f;
-			float num2 = Vector2.Distance(result, 位置);
+			Vector2 vector = 触摸点数组[i];
+			vector.x /= 2f;
+			float num2 = Vector2.Distance(vector, 位置);
 			if (num2 < num)
 			{
 				num = num2;
+				result = vector;
 			}
 		}
 		return result;
@@ -1053,8 +1053,7 @@ public class 主界面控制器 : 二维父控制器
 	}
 
 	/// <summary>
-	/// The fade checks the red channel, which stays at 1 while only alpha drops by 0.005 per frame,
-	/// so the text object is never turned off by this path.
+	/// Alpha drops by 0.005 per call until it is nearly gone, then the text object is turned off.
 	/// </summary>
 	public static void 文字持续消失函数()
 	{
@@ -1062,7 +1061,7 @@ public class 主界面控制器 : 二维父控制器
 		{
 			设定界面控制器.亮度状态 = false;
 		}
-		else if (文字.color.r > 0.05f)
+		else if (文字.color.a > 0.05f)
 		{
 			文字.color = new Color(1f, 1f, 1f, 文字.color.a - 0.005f);
 		}
