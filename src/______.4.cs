@@ -366,8 +366,9 @@ public class 二维父控制器 : MonoBehaviour
         // Y等于这个Z角度的余弦乘以向量距离
         // 余弦=临边/斜边
         float X = Mathf.Sin(角度值);
-        // Rebuilds the vector at its own angle plus 角度 with the same length: (0,1) turned by 90
-        // gives roughly (1,0).
+        // Rebuilds the vector mirrored left to right, then turned clockwise by 角度, with the same
+        // length: (1,0) comes back as (-1,0), and (0,1) turned by 90 gives roughly (1,0).
+        // 玩家控制器.移动控制函数 reads it so: a positive x turns counterclockwise.
         float Y = Mathf.Cos(角度值);
         // 用一个新的向量来放旋转后的向量值
         return new Vector2(X, Y) * 直线距离;
