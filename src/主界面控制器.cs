@@ -193,37 +193,37 @@ public class 主界面控制器 : 二维父控制器
 
 	private void Awake()
 	{
-		菜单按钮 = base.transform.Find("菜单").GetComponent<按钮控制器>();
-		继续按钮 = base.transform.Find("继续").GetComponent<按钮控制器>();
-		情报按钮 = base.transform.Find("情报").GetComponent<按钮控制器>();
-		回家按钮 = base.transform.Find("回家").GetComponent<按钮控制器>();
-		轻装按钮 = base.transform.Find("轻装").GetComponent<按钮控制器>();
-		重武按钮 = base.transform.Find("重武").GetComponent<按钮控制器>();
-		长武按钮 = base.transform.Find("长武").GetComponent<按钮控制器>();
-		重甲按钮 = base.transform.Find("重甲").GetComponent<按钮控制器>();
-		大盾按钮 = base.transform.Find("大盾").GetComponent<按钮控制器>();
-		命中按钮 = base.transform.Find("命中").GetComponent<按钮控制器>();
-		冲击按钮 = base.transform.Find("冲击").GetComponent<按钮控制器>();
-		穿透按钮 = base.transform.Find("穿透").GetComponent<按钮控制器>();
-		闪避按钮 = base.transform.Find("闪避").GetComponent<按钮控制器>();
-		格挡按钮 = base.transform.Find("格挡").GetComponent<按钮控制器>();
-		防护按钮 = base.transform.Find("防护").GetComponent<按钮控制器>();
-		命中条 = base.transform.Find("命中条").GetComponent<Image>();
-		冲击条 = base.transform.Find("冲击条").GetComponent<Image>();
-		穿透条 = base.transform.Find("穿透条").GetComponent<Image>();
-		闪避条 = base.transform.Find("闪避条").GetComponent<Image>();
-		格挡条 = base.transform.Find("格挡条").GetComponent<Image>();
-		防护条 = base.transform.Find("防护条").GetComponent<Image>();
-		后备命中条 = base.transform.Find("后备命中条").GetComponent<Image>();
-		后备冲击条 = base.transform.Find("后备冲击条").GetComponent<Image>();
-		后备穿透条 = base.transform.Find("后备穿透条").GetComponent<Image>();
-		后备闪避条 = base.transform.Find("后备闪避条").GetComponent<Image>();
-		后备格挡条 = base.transform.Find("后备格挡条").GetComponent<Image>();
-		后备防护条 = base.transform.Find("后备防护条").GetComponent<Image>();
-		遮罩 = base.transform.Find("遮罩").GetComponent<Image>();
-		黑屏遮罩 = base.transform.Find("黑屏遮罩").GetComponent<Image>();
-		菜单红点 = base.transform.Find("菜单").transform.Find("红点").GetComponent<Image>();
-		情报红点 = base.transform.Find("情报").transform.Find("红点").GetComponent<Image>();
+		菜单按钮 = transform.Find("菜单").GetComponent<按钮控制器>();
+		继续按钮 = transform.Find("继续").GetComponent<按钮控制器>();
+		情报按钮 = transform.Find("情报").GetComponent<按钮控制器>();
+		回家按钮 = transform.Find("回家").GetComponent<按钮控制器>();
+		轻装按钮 = transform.Find("轻装").GetComponent<按钮控制器>();
+		重武按钮 = transform.Find("重武").GetComponent<按钮控制器>();
+		长武按钮 = transform.Find("长武").GetComponent<按钮控制器>();
+		重甲按钮 = transform.Find("重甲").GetComponent<按钮控制器>();
+		大盾按钮 = transform.Find("大盾").GetComponent<按钮控制器>();
+		命中按钮 = transform.Find("命中").GetComponent<按钮控制器>();
+		冲击按钮 = transform.Find("冲击").GetComponent<按钮控制器>();
+		穿透按钮 = transform.Find("穿透").GetComponent<按钮控制器>();
+		闪避按钮 = transform.Find("闪避").GetComponent<按钮控制器>();
+		格挡按钮 = transform.Find("格挡").GetComponent<按钮控制器>();
+		防护按钮 = transform.Find("防护").GetComponent<按钮控制器>();
+		命中条 = transform.Find("命中条").GetComponent<Image>();
+		冲击条 = transform.Find("冲击条").GetComponent<Image>();
+		穿透条 = transform.Find("穿透条").GetComponent<Image>();
+		闪避条 = transform.Find("闪避条").GetComponent<Image>();
+		格挡条 = transform.Find("格挡条").GetComponent<Image>();
+		防护条 = transform.Find("防护条").GetComponent<Image>();
+		后备命中条 = transform.Find("后备命中条").GetComponent<Image>();
+		后备冲击条 = transform.Find("后备冲击条").GetComponent<Image>();
+		后备穿透条 = transform.Find("后备穿透条").GetComponent<Image>();
+		后备闪避条 = transform.Find("后备闪避条").GetComponent<Image>();
+		后备格挡条 = transform.Find("后备格挡条").GetComponent<Image>();
+		后备防护条 = transform.Find("后备防护条").GetComponent<Image>();
+		遮罩 = transform.Find("遮罩").GetComponent<Image>();
+		黑屏遮罩 = transform.Find("黑屏遮罩").GetComponent<Image>();
+		菜单红点 = transform.Find("菜单").Find("红点").GetComponent<Image>();
+		情报红点 = transform.Find("情报").Find("红点").GetComponent<Image>();
 		Color color = new Color(200f, 200f, 200f, 0.75f);
 		命中条.color = color;
 		闪避条.color = color;
@@ -237,9 +237,9 @@ public class 主界面控制器 : 二维父控制器
 		后备格挡条.color = new Color(5f, 0.5f, 0.5f, 0.5f);
 		后备穿透条.color = new Color(0.5f, 5f, 0.5f, 0.5f);
 		后备防护条.color = new Color(0.5f, 5f, 0.5f, 0.5f);
-		文字 = base.transform.Find("文字").GetComponent<Text>();
-		俘虏文字 = base.transform.Find("俘虏文字").GetComponent<Text>();
-		整备文字 = base.transform.Find("整备文字").GetComponent<Text>();
+		文字 = transform.Find("文字").GetComponent<Text>();
+		俘虏文字 = transform.Find("俘虏文字").GetComponent<Text>();
+		整备文字 = transform.Find("整备文字").GetComponent<Text>();
 		文字.color = new Color(1f, 1f, 1f, 0f);
 		// Sized for ten touches plus the mouse in the collection step.
 		触摸点数组 = new Vector2[11];
@@ -536,7 +536,7 @@ public class 主界面控制器 : 二维父控制器
 	{
 		// Device tilt maps to up to ±90 degrees and is low-pass filtered at 1% per frame, so the
 		// camera angle follows tilt slowly and ignores shaking.
-		float num = (0f - Input.acceleration.x) * 90f;
+		float num = -Input.acceleration.x * 90f;
 		屏幕方向 = 屏幕方向 * 0.99f + num * 0.01f;
 		角色摄像机控制器.相机角度 = 玩家控制器.玩家.角度 + 屏幕方向;
 	}
@@ -565,8 +565,8 @@ public class 主界面控制器 : 二维父控制器
 		for (int i = 0; i < 触摸点数量; i++)
 		{
 			Vector2 vector = 触摸点数组[i];
-			// Screen.width / 2 is integer division before the cast, so odd widths round down.
-			if ((float)(Screen.width / 2) > vector.x && num > vector.x)
+			// Screen.width / 2 is integer division, so odd widths round down.
+			if (Screen.width / 2 > vector.x && num > vector.x)
 			{
 				num = vector.x;
 				移动触摸点 = vector;
@@ -598,7 +598,7 @@ public class 主界面控制器 : 二维父控制器
 		for (int i = 0; i < 触摸点数量; i++)
 		{
 			Vector2 vector = 触摸点数组[i];
-			if ((float)(Screen.width / 3) < vector.x && num < vector.x)
+			if (Screen.width / 3 < vector.x && num < vector.x)
 			{
 				num = vector.x;
 				攻击触摸点 = vector;
@@ -844,7 +844,7 @@ public class 主界面控制器 : 二维父控制器
 	/// </summary>
 	public static void 数据写入方法()
 	{
-		if (!(当前时间 < 写入时间))
+		if (当前时间 >= 写入时间)
 		{
 			数据直接写入函数();
 		}
@@ -1021,7 +1021,7 @@ public class 主界面控制器 : 二维父控制器
 			黑屏遮罩.color = new Color(0f, 0f, 0f, 1f - Mathf.Abs(黑屏透明度));
 			// The window below 0.01 is used because stepping by 0.01 in float may never land on
 			// exactly zero; the reset can therefore run on one frame or two.
-			if ((double)Mathf.Abs(黑屏透明度) < 0.01)
+			if (Mathf.Abs(黑屏透明度) < 0.01)
 			{
 				玩家控制器.玩家.位置 = Vector2.zero;
 				玩家控制器.玩家.装备.满血方法();
@@ -1079,7 +1079,7 @@ public class 主界面控制器 : 二维父控制器
 		{
 			Vector2 vector = 触摸点数组[i];
 			// When several touches sit at the edges the last one in the array wins.
-			if (vector.x > (float)(Screen.width - 25) || vector.x < 25f)
+			if (vector.x > Screen.width - 25 || vector.x < 25f)
 			{
 				zero = vector;
 				缩放触摸状态 = true;
