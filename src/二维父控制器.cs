@@ -534,7 +534,7 @@ public class 二维父控制器 : MonoBehaviour
                 屏幕比例刷新时间 = 当前时间 + 1;
                 // Width over height, refreshed at most once per second and shared by every
                 // instance through static fields.
-                所属屏幕比例 = (float)Screen.width / (float)Screen.height;
+                所属屏幕比例 = (float)Screen.width / Screen.height;
             }
             return 所属屏幕比例;
         }

@@ -37,8 +37,8 @@ public class 敌人主控制器 : 二维父控制器
             }
             else if (距离 > 休眠距离)
             {
-                // A state of 0 is promoted to sleep once the enemy is out of range.
-                if (敌人.状态 == 0)
+                // A 正常 enemy is promoted to sleep once it is out of range.
+                if (敌人.状态 == 角色状态枚举.正常)
                 {
                     敌人.状态 = 角色状态枚举.休眠;
                 }

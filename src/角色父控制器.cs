@@ -260,7 +260,7 @@ public class 角色父控制器 : 二维父控制器 {
         // The flag makes hiding and showing run once per transition rather than every refresh.
         if (休眠状态 == false) {
             for (int i = 0; i < 伤害点数组.数量; i++) {
-                ((伤害点控制器)伤害点数组.获取方法(i)).全部隐藏方法();
+                伤害点数组.获取方法(i).全部隐藏方法();
             }
             红色点.全部隐藏方法();
             绿色点.全部隐藏方法();
@@ -273,7 +273,7 @@ public class 角色父控制器 : 二维父控制器 {
     protected void 激活函数() {
         if (休眠状态) {
             for (int i = 0; i < 伤害点数组.数量; i++) {
-                ((伤害点控制器)伤害点数组.获取方法(i)).全部显示方法();
+                伤害点数组.获取方法(i).全部显示方法();
             }
             红色点.全部显示方法();
             绿色点.全部显示方法();
