@@ -224,13 +224,13 @@ public class 主界面控制器 : 二维父控制器
 		黑屏遮罩 = transform.Find("黑屏遮罩").GetComponent<Image>();
 		菜单红点 = transform.Find("菜单").Find("红点").GetComponent<Image>();
 		情报红点 = transform.Find("情报").Find("红点").GetComponent<Image>();
-		Color color = new Color(200f, 200f, 200f, 0.75f);
-		命中条.color = color;
-		闪避条.color = color;
-		冲击条.color = color;
-		格挡条.color = color;
-		穿透条.color = color;
-		防护条.color = color;
+		Color 属性条颜色 = new Color(200f, 200f, 200f, 0.75f);
+		命中条.color = 属性条颜色;
+		闪避条.color = 属性条颜色;
+		冲击条.color = 属性条颜色;
+		格挡条.color = 属性条颜色;
+		穿透条.color = 属性条颜色;
+		防护条.color = 属性条颜色;
 		后备命中条.color = new Color(0.5f, 0.5f, 5f, 0.5f);
 		后备闪避条.color = new Color(0.5f, 0.5f, 5f, 0.5f);
 		后备冲击条.color = new Color(5f, 0.5f, 0.5f, 0.5f);
@@ -418,8 +418,7 @@ public class 主界面控制器 : 二维父控制器
 	/// </summary>
 	private float 属性条长度函数(float 属性)
 	{
-		float num = Mathf.Sqrt(属性);
-		return 220f + num * 10f;
+		return 220f + Mathf.Sqrt(属性) * 10f;
 	}
 
 	private void 界面开启函数()
@@ -536,8 +535,8 @@ public class 主界面控制器 : 二维父控制器
 	{
 		// Device tilt maps to up to ±90 degrees and is low-pass filtered at 1% per frame, so the
 		// camera angle follows tilt slowly and ignores shaking.
-		float num = -Input.acceleration.x * 90f;
-		屏幕方向 = 屏幕方向 * 0.99f + num * 0.01f;
+		float 倾斜角度 = -Input.acceleration.x * 90f;
+		屏幕方向 = 屏幕方向 * 0.99f + 倾斜角度 * 0.01f;
 		角色摄像机控制器.相机角度 = 玩家控制器.玩家.角度 + 屏幕方向;
 	}
 
@@ -561,15 +560,13 @@ public class 主界面控制器 : 二维父控制器
 		// The move touch is the leftmost touch in the left half of the screen; 1000,1000 marks
 		// "none", which Update treats as no move input because its x is not below 1000.
 		移动触摸点 = new Vector2(1000f, 1000f);
-		float num = 1000f;
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			Vector2 vector = 触摸点数组[i];
+			Vector2 触摸点 = 触摸点数组[i];
 			// Screen.width / 2 is integer division, so odd widths round down.
-			if (Screen.width / 2 > vector.x && num > vector.x)
+			if (Screen.width / 2 > 触摸点.x && 移动触摸点.x > 触摸点.x)
 			{
-				num = vector.x;
-				移动触摸点 = vector;
+				移动触摸点 = 触摸点;
 			}
 		}
 	}
@@ -594,14 +591,12 @@ public class 主界面控制器 : 二维父控制器
 	private void 攻击触摸点提取函数()
 	{
 		攻击触摸点 = Vector2.zero;
-		float num = 0f;
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			Vector2 vector = 触摸点数组[i];
-			if (Screen.width / 3 < vector.x && num < vector.x)
+			Vector2 触摸点 = 触摸点数组[i];
+			if (Screen.width / 3 < 触摸点.x && 攻击触摸点.x < 触摸点.x)
 			{
-				num = vector.x;
-				攻击触摸点 = vector;
+				攻击触摸点 = 触摸点;
 			}
 		}
 	}
@@ -885,16 +880,16 @@ public class 主界面控制器 : 二维父控制器
 	/// </summary>
 	private static void 当前装备读取函数()
 	{
-		string text;
+		string 装备名字;
 		try
 		{
-			text = 数据类.字节读取.ReadString();
+			装备名字 = 数据类.字节读取.ReadString();
 		}
 		catch
 		{
-			text = "轻装";
+			装备名字 = "轻装";
 		}
-		switch (text)
+		switch (装备名字)
 		{
 		case "轻装":
 			// Loaded gear points at the shared object itself, which is also the menu selection,
@@ -927,16 +922,16 @@ public class 主界面控制器 : 二维父控制器
 	/// </summary>
 	public static float 触摸点距离方法(Vector2 位置)
 	{
-		float num = Vector2.Distance(Input.mousePosition, 位置);
+		float 最近距离 = Vector2.Distance(Input.mousePosition, 位置);
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			float num2 = Vector2.Distance(触摸点数组[i], 位置);
-			if (num2 < num)
+			float 距离 = Vector2.Distance(触摸点数组[i], 位置);
+			if (距离 < 最近距离)
 			{
-				num = num2;
+				最近距离 = 距离;
 			}
 		}
-		return num;
+		return 最近距离;
 	}
 
 	/// <summary>
@@ -946,20 +941,20 @@ public class 主界面控制器 : 二维父控制器
 	public static float 触摸点按钮距离方法(Vector2 位置)
 	{
 		位置.x /= 2f;
-		Vector2 mousePosition = Input.mousePosition;
-		mousePosition.x /= 2f;
-		float num = Vector2.Distance(mousePosition, 位置);
+		Vector2 鼠标位置 = Input.mousePosition;
+		鼠标位置.x /= 2f;
+		float 最近距离 = Vector2.Distance(鼠标位置, 位置);
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			Vector2 vector = 触摸点数组[i];
-			vector.x /= 2f;
-			float num2 = Vector2.Distance(vector, 位置);
-			if (num2 < num)
+			Vector2 触摸点 = 触摸点数组[i];
+			触摸点.x /= 2f;
+			float 距离 = Vector2.Distance(触摸点, 位置);
+			if (距离 < 最近距离)
 			{
-				num = num2;
+				最近距离 = 距离;
 			}
 		}
-		return num;
+		return 最近距离;
 	}
 
 	/// <summary>
@@ -968,22 +963,22 @@ public class 主界面控制器 : 二维父控制器
 	public static Vector2 按钮最近触摸点方法(Vector2 位置)
 	{
 		位置.x /= 2f;
-		Vector2 mousePosition = Input.mousePosition;
-		mousePosition.x /= 2f;
-		float num = Vector2.Distance(mousePosition, 位置);
-		Vector2 result = mousePosition;
+		Vector2 鼠标位置 = Input.mousePosition;
+		鼠标位置.x /= 2f;
+		float 最近距离 = Vector2.Distance(鼠标位置, 位置);
+		Vector2 最近触摸点 = 鼠标位置;
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			Vector2 vector = 触摸点数组[i];
-			vector.x /= 2f;
-			float num2 = Vector2.Distance(vector, 位置);
-			if (num2 < num)
+			Vector2 触摸点 = 触摸点数组[i];
+			触摸点.x /= 2f;
+			float 距离 = Vector2.Distance(触摸点, 位置);
+			if (距离 < 最近距离)
 			{
-				num = num2;
-				result = vector;
+				最近距离 = 距离;
+				最近触摸点 = 触摸点;
 			}
 		}
-		return result;
+		return 最近触摸点;
 	}
 
 	public static bool 触摸判断方法()
@@ -1074,14 +1069,14 @@ public class 主界面控制器 : 二维父控制器
 	private static void 镜头缩放函数()
 	{
 		缩放触摸状态 = false;
-		Vector2 zero = Vector2.zero;
+		Vector2 缩放触摸点 = Vector2.zero;
 		for (int i = 0; i < 触摸点数量; i++)
 		{
-			Vector2 vector = 触摸点数组[i];
+			Vector2 触摸点 = 触摸点数组[i];
 			// When several touches sit at the edges the last one in the array wins.
-			if (vector.x > Screen.width - 25 || vector.x < 25f)
+			if (触摸点.x > Screen.width - 25 || 触摸点.x < 25f)
 			{
-				zero = vector;
+				缩放触摸点 = 触摸点;
 				缩放触摸状态 = true;
 			}
 		}
@@ -1092,8 +1087,7 @@ public class 主界面控制器 : 二维父控制器
 				// Pinch zoom uses a touch within 25 pixels of either screen edge. The size scales
 				// by the ratio of press height to current height: pressed at y 100 with size 10,
 				// dragging to y 200 gives 10 / 2 = 5, then clamped to 5..60.
-				float num = zero.y / 原始缩放位置;
-				镜头缩放 = 原始缩放 / num;
+				镜头缩放 = 原始缩放 / (缩放触摸点.y / 原始缩放位置);
 				镜头缩放 = 数值限制方法(镜头缩放, 5f, 60f);
 				角色摄像机控制器.摄像机.orthographicSize = 镜头缩放;
 			}
@@ -1101,7 +1095,7 @@ public class 主界面控制器 : 二维父控制器
 			{
 				// The first frame of an edge touch only records the reference height and size;
 				// scaling starts on the next frame.
-				原始缩放位置 = zero.y;
+				原始缩放位置 = 缩放触摸点.y;
 				原始缩放 = 镜头缩放;
 				缩放状态 = true;
 			}
@@ -1150,16 +1144,16 @@ public class 主界面控制器 : 二维父控制器
 		// The sum covers upgrade points of all five gear sets after this call's captive counts are
 		// added; above 10 shows one info page, above 5 another, and any positive total up to 5
 		// shows three others.
-		float num = 轻装.升级.整备力 + 大盾.升级.整备力 + 长武.升级.整备力 + 重武.升级.整备力 + 重甲.升级.整备力;
-		if (num > 10f)
+		float 整备力总和 = 轻装.升级.整备力 + 大盾.升级.整备力 + 长武.升级.整备力 + 重武.升级.整备力 + 重甲.升级.整备力;
+		if (整备力总和 > 10f)
 		{
 			放射性情报.出现状态 = true;
 		}
-		else if (num > 5f)
+		else if (整备力总和 > 5f)
 		{
 			装备属性情报.出现状态 = true;
 		}
-		else if (num > 0f)
+		else if (整备力总和 > 0f)
 		{
 			解救成功情报.出现状态 = true;
 			报答情报.出现状态 = true;
