@@ -8,11 +8,11 @@ public class 二维父控制器 : MonoBehaviour
 {
     // 颜色变量
     private Color 所属底色;
+    private float 所属透明;
     /// <summary>
     /// Tint factor multiplied into every channel on refresh; stays 0 until a subclass assigns 亮度,
     /// so colours come out black until then.
     /// </summary>
-    private float 所属透明;
     private float 所属亮度;
     // 决定具体发色的材质
     private Material 材质;
@@ -344,21 +344,21 @@ public class 二维父控制器 : MonoBehaviour
         // 获取对象的y方向上的线向量与to坐标之间的夹角度数
         // 从y轴上，向反时钟演化的，角度和数值增大
         // 从y轴上，向顺时钟演化的，角度和数值减少  
-        float 角度2 = Vector2.Angle(Vector2.up, 坐标);
+        float 坐标角度 = Vector2.Angle(Vector2.up, 坐标);
         // 如果x轴为非正数
-        // 角度2为一个正数
+        // 坐标角度为一个正数
         if (坐标.x > 0)
         {
-            // 那么这个角度2就必须取反
-            // 当x轴为正数时，角度2为负数
-            角度2 = -角度2;
+            // 那么这个坐标角度就必须取反
+            // 当x轴为正数时，坐标角度为负数
+            坐标角度 = -坐标角度;
         }
         // 计算坐标向量的magnitude方法
         // X平方+Y平方开根号
         // 也就是对象一和对象二之间的直线向量距离
         float 直线距离 = 坐标.magnitude;
         // 角度
-        float 角度值 = Mathf.PI * (角度 + 角度2) / 180;
+        float 角度值 = Mathf.PI * (角度 + 坐标角度) / 180;
 
         // 计算angle所对应的Z轴直角三角函数的值
         // X等于这个Z角度的正弦乘以向量距离
@@ -571,9 +571,9 @@ public class 二维父控制器 : MonoBehaviour
         {
             // Children go first, then the object itself; hiding itself last means the whole loop
             // still runs.
-            Transform 子元件transform = 对象.GetChild(序号);
+            Transform 子元件 = 对象.GetChild(序号);
             // 递归调用，更改子元件的状态
-            子元件更改显示函数(子元件transform, 状态);
+            子元件更改显示函数(子元件, 状态);
         }
         // 更改当前对象的状态
         对象.gameObject.SetActive(状态);
