@@ -61,7 +61,7 @@ public class 装备类型控制器 {
         );
 
     /// <summary>
-    /// The constructor is private, so only the five presets below can exist.
+    /// The constructor is private, so only the five presets above can exist.
     /// </summary>
     private 装备类型控制器(string 名字, float 命中, float 冲击, float 穿透, float 闪避, float 格挡, float 防护, float 速度, float 长度, bool 刺杀状态, float 护甲亮度, float 武器亮度)
     {
